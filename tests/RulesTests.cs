@@ -1,0 +1,96 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static JobsTests;
+
+// The rules that the jobs rest on.
+public class RulesTests
+{
+    static void WinAndClickNext(int level)
+    {
+        Play(level);
+        Dead.WinWin += 3;
+        Wait(0.6f);
+        Engine.Click(550, 300);
+        Engine.Step(0.05f);
+    }
+
+    [Fact]
+    public void NextAdvancesExactlyOneLevel()
+    {
+        WinAndClickNext(1);
+        Assert.Equal(2, Menu1.levelgo);
+        Assert.Equal("preload", Application.loadedLevelName);
+        Engine.Step(0.05f);
+        Assert.Equal(2, Level1.level);
+    }
+
+    [Fact]
+    public void LevelFortyUnlocksNothingAndNextLeadsToChooseMenu()
+    {
+        foreach (var f in typeof(LoadStage).GetFields().Where(f => f.IsStatic)) f.SetValue(null, 0);
+        WinAndClickNext(40);
+        Assert.DoesNotContain(typeof(LoadStage).GetFields().Where(f => f.IsStatic), f => (int)f.GetValue(null) != 0);
+        Assert.Equal(41, Menu1.levelgo);
+        Assert.Equal("ChooseMenu", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void RetryPlaysTheSameLevelWithTheFlagsReset()
+    {
+        Play(3);
+        Dead.DeadOk = true;
+        Wait(0.6f);
+        Engine.Click(400, 300);
+        Engine.Step(0.05f);
+        Assert.Equal("preload", Application.loadedLevelName);
+        Engine.Step(0.05f);
+        Assert.Equal(3, Level1.level);
+        Assert.False(Dead.DeadOk || Dead.Win || Hbar.TimeOver || GameButton.PauseOk || ShockCam.ShotShock);
+        Assert.Equal(0, Bar.progress);
+    }
+
+    [Fact]
+    public void NoPauseOnceTheRoundIsOver()
+    {
+        Play();
+        Dead.WinWin += 3;
+        Engine.Step(0.05f);
+        Engine.Key("escape");
+        Engine.Step(0.05f);
+        Assert.False(GameButton.PauseOk);
+        Play();
+        Dead.DeadOk = true;
+        Engine.Touch(50, 370);
+        Wait(0.2f);
+        Engine.Lift();
+        Engine.Step(0.05f);
+        Assert.False(GameButton.PauseOk);
+        Assert.False(Heard("sound pause"));
+    }
+
+    [Fact]
+    public void BarHoldsBeforeTheCountdownEndsAndWhilePaused()
+    {
+        Load("preload");
+        Wait(2.9f);
+        Assert.Equal(0, Bar.progress);
+        Wait(0.5f);
+        Engine.Key("escape");
+        Engine.Step(0.05f);
+        float held = Bar.progress;
+        Wait(1);
+        Assert.Equal(held, Bar.progress);
+    }
+
+    [Fact]
+    public void ClickInScreenPixelsHitsTheScaledButton()
+    {
+        Load("title", 1600, 960);
+        Engine.Step(0.05f);
+        Assert.True(Drew("button \"GO!!!\" 600,520,400,160"));
+        Engine.Click(800, 600);
+        Engine.Step(0.05f);
+        Assert.Equal("sdsda2", Application.loadedLevelName);
+    }
+}
