@@ -42,11 +42,11 @@ public void OnGUI(){
 
 GUIUtility.ScaleAroundPivot(scale, new Vector2(0,0));
 if((Dead.DeadOk == false) && (TimeOver == false) && (Dead.Win == false)){
-  // The background switches at the halfway mark. At exactly 0.5 neither background is drawn.
+  // The background switches at the halfway mark.
   if (progress < 0.5f){  
   // The negative width makes the bar extend leftward from pos.x.
   GUI.DrawTexture(new Rect(pos.x, pos.y, -size.x, size.y), progressBarEmpty);}
-  if (progress > 0.5f){  
+  if (progress >= 0.5f){  
   GUI.DrawTexture(new Rect(pos.x, pos.y, -size.x, size.y), progressBarEmpty2);}
     GUI.DrawTexture(new Rect(pos.x, pos.y, -size.x*Mathf.Clamp01(progress), 
 	size.y), progressBarFull);
@@ -60,9 +60,7 @@ Look = (progress/Times);
 if((progress < 1) && (Dead.DeadOk == false) && (Dead.Win == false) && (GameButton.PauseOk == false) && (GameStart.StartCanGo2 == Hh)){
     progress += Time.deltaTime*Times;
    }   
-   // TimeOver is set only when the last step pushes progress above 1. A value landing exactly on 1
-   // stops the fill without ending the round.
-   if((Dead.Win == false) && (Dead.DeadOk == false) &&(progress > 1)){TimeOver = true;}
+   if((Dead.Win == false) && (Dead.DeadOk == false) &&(progress >= 1)){TimeOver = true;}
 
 
 }

@@ -93,4 +93,19 @@ public class RulesTests
         Engine.Step(0.05f);
         Assert.Equal("sdsda2", Application.loadedLevelName);
     }
+
+    [Fact]
+    public void BarLandingOnHalfAndOnFull()
+    {
+        Load("preload");
+        while (Bar.progress < 0.5f) Engine.Step(0.5f);
+        Assert.Equal(0.5f, Bar.progress);
+        Assert.True(Drew("texture barEmpty2"));
+        while (Bar.progress < 1 && !Hbar.TimeOver) Engine.Step(0.5f);
+        Engine.Step(0.5f);
+        Assert.Equal(1, Bar.progress);
+        Assert.True(Hbar.TimeOver);
+        Assert.True(Heard("shown TimeOverPanel"));
+        Assert.True(Drew("\"Menu\"") && Drew("\"Retry\""));
+    }
 }
