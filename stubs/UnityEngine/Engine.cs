@@ -69,7 +69,7 @@ namespace UnityEngine
             routines.Add(r);
         }
 
-        static void Call(MonoBehaviour b, string method) { b.GetType().GetMethod(method)?.Invoke(b, null); }
+        internal static void Call(Component b, string method) { b.GetType().GetMethod(method)?.Invoke(b, null); }
 
         internal static Rect OnScreen(Rect r)
         {

@@ -23,7 +23,7 @@ namespace UnityEngine
         {
             var c = new T { gameObject = this };
             components.Add(c);
-            c.GetType().GetMethod("Awake")?.Invoke(c, null);
+            Engine.Call(c, "Awake");
             return c;
         }
 
