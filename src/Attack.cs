@@ -23,8 +23,7 @@ AOk = false;
 public void Update () 
 {
 
-bool Jump= true;
-if (Hbar.TimeOver == Jump){
+if (Hbar.TimeOver == true){
 animation.CrossFade ("Time",TimeBlendTime);
 animation["Time"].speed = TimeAnimSpeed;
 }

@@ -41,8 +41,7 @@ WinSave = false;
 
 public void Update () {
 
-bool Jump= true;
-if (Hbar.TimeOver == Jump){
+if (Hbar.TimeOver == true){
 T.SetActiveRecursively(true);
 		// SoundOk is shared by the crack, win and fail sounds, so only the first of them to fire
 		// is ever heard.
@@ -65,7 +64,7 @@ PlayerPrefs.SetInt("Moneys", Money.Moneys);
 }
 // Lose is started again every frame while dead. SoundOk keeps the fail sound to one play and shock
 // keeps the camera shake to one.
-if(DeadOk == Jump){
+if(DeadOk == true){
 if(shock == false){
 	ShockCam.ShotShock = true;
 audio.PlayOneShot(DeadSound);

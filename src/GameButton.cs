@@ -21,10 +21,9 @@ PauseS = false;
 
 public void Update () {
 
-bool M1 = true;
 // The panel and the player collider are driven from PauseOk every frame. Clearing PauseOk
 // elsewhere is therefore enough to resume.
-if (PauseOk == M1){
+if (PauseOk == true){
 
 PauseGui.SetActiveRecursively(true);
 Man.collider.enabled = false;

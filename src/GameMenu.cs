@@ -32,8 +32,7 @@ WinGo = false;
 /// WinGo latches the win so that the Next handler can consume it once.
 /// </summary>
 public void Update () {
-bool GOS = true;
-if(Dead.Win == GOS){WinGo = true;}
+if(Dead.Win == true){WinGo = true;}
 }
 
 
@@ -45,8 +44,6 @@ public void Awake ()
 
 public void OnGUI(){
 
-bool GOS = true;
-
 GUIUtility.ScaleAroundPivot(scale, new Vector2(0,0));
 
 GUI.skin = StartSkin2;
@@ -57,7 +54,7 @@ if((Dead.DeadOk == false) && (Hbar.TimeOver == false) && (Dead.Win == false) && 
 }
 
 // Menu and Retry appear on win, death, timeout or pause.
-if((Dead.Win == GOS) || (Dead.DeadOk == GOS) || (Hbar.TimeOver == GOS) || (GameButton.PauseOk == GOS)){
+if((Dead.Win == true) || (Dead.DeadOk == true) || (Hbar.TimeOver == true) || (GameButton.PauseOk == true)){
 GUI.skin = StartSkin;
 if (GUI.Button (new Rect (Button1Pos.x-Button1Size.x/2, Button1Pos.y-Button1Size.y/2, Button1Size.x, Button1Size.y), MenuGui)) 
 {Application.LoadLevel("Shop");}
@@ -67,7 +64,7 @@ if (GUI.Button (new Rect (Button2Pos.x-Button1Size.x/2, Button2Pos.y-Button1Size
 
 // Resume only shows while paused in a live round. It clears PauseS so the pause sound can play
 // again next time.
-if((GameButton.PauseOk == GOS) &&(Dead.Win == false) && (Dead.DeadOk == false) && (Hbar.TimeOver == false) &&(GUI.Button (new Rect (Button4Pos.x-Button2Size.x/2, Button4Pos.y-Button2Size.y/2, Button2Size.x, Button2Size.y), ResumeGui))) 
+if((GameButton.PauseOk == true) &&(Dead.Win == false) && (Dead.DeadOk == false) && (Hbar.TimeOver == false) &&(GUI.Button (new Rect (Button4Pos.x-Button2Size.x/2, Button4Pos.y-Button2Size.y/2, Button2Size.x, Button2Size.y), ResumeGui))) 
 {
 GameButton.PauseOk = false;
 GameButton.PauseS = false;
@@ -76,217 +73,217 @@ GameButton.PauseS = false;
 // Each branch below raises Menu1.levelgo by one and clears WinGo before loading. The following
 // branches then see WinGo false and are skipped, so one click advances exactly one level. If WinGo
 // were not cleared, the chained checks would run straight up to 41 within one click.
-if((Dead.Win == GOS) && (GUI.Button (new Rect (Button3Pos.x-Button1Size.x/2, Button3Pos.y-Button1Size.y/2, Button1Size.x, Button1Size.y), NextGui))) 
+if((Dead.Win == true) && (GUI.Button (new Rect (Button3Pos.x-Button1Size.x/2, Button3Pos.y-Button1Size.y/2, Button1Size.x, Button1Size.y), NextGui))) 
 {	
 
 // levelgo 1 moves to 2 and reloads "preload", which then runs with the new value.
-if(Menu1.levelgo == 1 && WinGo == GOS){
+if(Menu1.levelgo == 1 && WinGo == true){
 WinGo = false;
 Menu1.levelgo = 2;
 	print("GOod");
 	  Application.LoadLevel("preload");
   
 }
-if(Menu1.levelgo == 2 && WinGo == GOS){
+if(Menu1.levelgo == 2 && WinGo == true){
 WinGo = false;
 Menu1.levelgo = 3;
 	  Application.LoadLevel("preload");
   
 }
-if(Menu1.levelgo == 3 && WinGo == GOS){
+if(Menu1.levelgo == 3 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 4;
 	  Application.LoadLevel("preload");
   
 }
-if(Menu1.levelgo == 4 && WinGo == GOS){
+if(Menu1.levelgo == 4 && WinGo == true){
 WinGo = false;
 Menu1.levelgo = 5;
 	  Application.LoadLevel("preload");
   
 }
-if(Menu1.levelgo == 5 && WinGo == GOS){
+if(Menu1.levelgo == 5 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 6;
 	  Application.LoadLevel("preload");
   
 }
-if(Menu1.levelgo == 6 && WinGo == GOS){
+if(Menu1.levelgo == 6 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 7;
 	  Application.LoadLevel("preload");
   
 }
-if(Menu1.levelgo == 7 && WinGo == GOS){
+if(Menu1.levelgo == 7 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 8;
 	  Application.LoadLevel("preload");
   
 }
-if(Menu1.levelgo == 8 && WinGo == GOS){
+if(Menu1.levelgo == 8 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 9;
 	  Application.LoadLevel("preload");
   
 }
-if(Menu1.levelgo == 9 && WinGo == GOS){
+if(Menu1.levelgo == 9 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 10;
 	  Application.LoadLevel("preload");
   
 }
-if(Menu1.levelgo == 10 && WinGo == GOS){
+if(Menu1.levelgo == 10 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 11;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 11 && WinGo == GOS){
+if(Menu1.levelgo == 11 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 12;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 12 && WinGo == GOS){
+if(Menu1.levelgo == 12 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 13;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 13 && WinGo == GOS){
+if(Menu1.levelgo == 13 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 14;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 14 && WinGo == GOS){
+if(Menu1.levelgo == 14 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 15;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 15 && WinGo == GOS){
+if(Menu1.levelgo == 15 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 16;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 16 && WinGo == GOS){
+if(Menu1.levelgo == 16 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 17;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 17 && WinGo == GOS){
+if(Menu1.levelgo == 17 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 18;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 18 && WinGo == GOS){
+if(Menu1.levelgo == 18 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 19;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 19 && WinGo == GOS){
+if(Menu1.levelgo == 19 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 20;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 20 && WinGo == GOS){
+if(Menu1.levelgo == 20 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 21;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 21 && WinGo == GOS){
+if(Menu1.levelgo == 21 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 22;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 22 && WinGo == GOS){
+if(Menu1.levelgo == 22 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 23;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 23 && WinGo == GOS){
+if(Menu1.levelgo == 23 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 24;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 24 && WinGo == GOS){
+if(Menu1.levelgo == 24 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 25;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 25 && WinGo == GOS){
+if(Menu1.levelgo == 25 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 26;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 26 && WinGo == GOS){
+if(Menu1.levelgo == 26 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 27;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 27 && WinGo == GOS){
+if(Menu1.levelgo == 27 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 28;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 28 && WinGo == GOS){
+if(Menu1.levelgo == 28 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 29;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 29 && WinGo == GOS){
+if(Menu1.levelgo == 29 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 30;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 30 && WinGo == GOS){
+if(Menu1.levelgo == 30 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 31;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 31 && WinGo == GOS){
+if(Menu1.levelgo == 31 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 32;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 32 && WinGo == GOS){
+if(Menu1.levelgo == 32 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 33;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 33 && WinGo == GOS){
+if(Menu1.levelgo == 33 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 34;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 34 && WinGo == GOS){
+if(Menu1.levelgo == 34 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 35;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 35 && WinGo == GOS){
+if(Menu1.levelgo == 35 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 36;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 36 && WinGo == GOS){
+if(Menu1.levelgo == 36 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 37;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 37 && WinGo == GOS){
+if(Menu1.levelgo == 37 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 38;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 38 && WinGo == GOS){
+if(Menu1.levelgo == 38 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 39;
 	  Application.LoadLevel("preload");
 }
-if(Menu1.levelgo == 39 && WinGo == GOS){
+if(Menu1.levelgo == 39 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 40;
 	  Application.LoadLevel("preload");
 }
 // After level 40 the counter becomes 41 and the game returns to ChooseMenu instead of "preload".
-if(Menu1.levelgo == 40 && WinGo == GOS){
+if(Menu1.levelgo == 40 && WinGo == true){
 WinGo = false;
 	Menu1.levelgo = 41;
 	  Application.LoadLevel("ChooseMenu");

@@ -42,10 +42,9 @@ GameCanGo = false;
 }
 
 public void Update () {
-bool Q = true;
 // InO is false on the first frame, so the countdown starts once. Setting GameCanGo true from
 // elsewhere restarts it.
-if((InO == false) || (GameCanGo == Q)){
+if((InO == false) || (GameCanGo == true)){
 GameCanGo = false;
 InO = true;
 StartCoroutine(getReady());

@@ -54,10 +54,9 @@ if((Dead.DeadOk == false) && (TimeOver == false) && (Dead.Win == false)){
 }
 
 public void Update(){
-bool Hh = true;
 Look = (progress/Times);
 // Progress stops advancing on death, win, pause, or before the countdown ends.
-if((progress < 1) && (Dead.DeadOk == false) && (Dead.Win == false) && (GameButton.PauseOk == false) && (GameStart.StartCanGo2 == Hh)){
+if((progress < 1) && (Dead.DeadOk == false) && (Dead.Win == false) && (GameButton.PauseOk == false) && (GameStart.StartCanGo2 == true)){
     progress += Time.deltaTime*Times;
    }   
    if((Dead.Win == false) && (Dead.DeadOk == false) &&(progress >= 1)){TimeOver = true;}
