@@ -44,7 +44,7 @@ if ( count > 0 )
       ATOk = true;
       }
       
-      if (Input.GetTouch(i).phase == TouchPhase.Ended)
+      if (touch.phase == TouchPhase.Ended)
        {
          ATOk = false;
          AOk = false;
