@@ -7,7 +7,7 @@ using Xunit;
 // Each job of the game, played through the example's scenes and the engine stand-in's frames.
 public class JobsTests
 {
-    const float Frame = 0.05f;
+    public const float Frame = 0.05f;
 
     public static void Load(string scene, int width = 800, int height = 480)
     {

@@ -12,7 +12,7 @@ public class RulesTests
         Dead.WinWin += 3;
         Wait(0.6f);
         Engine.Click(550, 300);
-        Engine.Step(0.05f);
+        Engine.Step(Frame);
     }
 
     [Fact]
@@ -21,7 +21,7 @@ public class RulesTests
         WinAndClickNext(1);
         Assert.Equal(2, Menu1.levelgo);
         Assert.Equal("preload", Application.loadedLevelName);
-        Engine.Step(0.05f);
+        Engine.Step(Frame);
         Assert.Equal(2, Level1.level);
     }
 
@@ -42,9 +42,9 @@ public class RulesTests
         Dead.DeadOk = true;
         Wait(0.6f);
         Engine.Click(400, 300);
-        Engine.Step(0.05f);
+        Engine.Step(Frame);
         Assert.Equal("preload", Application.loadedLevelName);
-        Engine.Step(0.05f);
+        Engine.Step(Frame);
         Assert.Equal(3, Level1.level);
         Assert.False(Dead.DeadOk || Dead.Win || Hbar.TimeOver || GameButton.PauseOk || ShockCam.ShotShock);
         Assert.Equal(0, Bar.progress);
@@ -55,16 +55,16 @@ public class RulesTests
     {
         Play();
         Dead.WinWin += 3;
-        Engine.Step(0.05f);
+        Engine.Step(Frame);
         Engine.Key("escape");
-        Engine.Step(0.05f);
+        Engine.Step(Frame);
         Assert.False(GameButton.PauseOk);
         Play();
         Dead.DeadOk = true;
         Engine.Touch(50, 370);
         Wait(0.2f);
         Engine.Lift();
-        Engine.Step(0.05f);
+        Engine.Step(Frame);
         Assert.False(GameButton.PauseOk);
         Assert.False(Heard("sound pause"));
     }
@@ -77,7 +77,7 @@ public class RulesTests
         Assert.Equal(0, Bar.progress);
         Wait(0.5f);
         Engine.Key("escape");
-        Engine.Step(0.05f);
+        Engine.Step(Frame);
         float held = Bar.progress;
         Wait(1);
         Assert.Equal(held, Bar.progress);
@@ -87,10 +87,10 @@ public class RulesTests
     public void ClickInScreenPixelsHitsTheScaledButton()
     {
         Load("title", 1600, 960);
-        Engine.Step(0.05f);
+        Engine.Step(Frame);
         Assert.True(Drew("button \"GO!!!\" 600,520,400,160"));
         Engine.Click(800, 600);
-        Engine.Step(0.05f);
+        Engine.Step(Frame);
         Assert.Equal("sdsda2", Application.loadedLevelName);
     }
 
