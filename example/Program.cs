@@ -14,15 +14,15 @@ Engine.Load("title");
 string line;
 while ((line = Console.ReadLine()) != null)
 {
-    var w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+    var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
     int frames = 1;
-    switch (w.FirstOrDefault())
+    switch (words.FirstOrDefault())
     {
-        case "wait": frames = Math.Max(1, (int)Math.Round(float.Parse(w[1]) / Frame)); break;
-        case "touch": Engine.Touch(float.Parse(w[1]), float.Parse(w[2])); break;
+        case "wait": frames = Math.Max(1, (int)Math.Round(float.Parse(words[1]) / Frame)); break;
+        case "touch": Engine.Touch(float.Parse(words[1]), float.Parse(words[2])); break;
         case "lift": Engine.Lift(); break;
-        case "key": Engine.Key(w[1]); break;
-        case "click": Engine.Click(float.Parse(w[1]), float.Parse(w[2])); break;
+        case "key": Engine.Key(words[1]); break;
+        case "click": Engine.Click(float.Parse(words[1]), float.Parse(words[2])); break;
         case "kill": Dead.WinWin += 1; break;
         case "die": Dead.DeadOk = true; break;
         case "look": break;
@@ -31,7 +31,7 @@ while ((line = Console.ReadLine()) != null)
             continue;
     }
     for (int i = 0; i < frames; i++) Engine.Step(Frame);
-    if (w[0] != "look") continue;
+    if (words[0] != "look") continue;
     foreach (var d in Engine.Drawn) Console.WriteLine("drawn " + d);
     foreach (var o in Engine.objects.Where(o => o.active)) Console.WriteLine($"shown {o.name} scale {o.transform.localScale} at {o.transform.position}");
     var unlocked = typeof(LoadStage).GetFields().Where(f => f.IsStatic && (int)f.GetValue(null) == 1).Select(f => f.Name);
